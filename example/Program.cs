@@ -12,8 +12,8 @@ using UnityEngine.UI;
 
 public class Sahne
 {
-    public readonly List<GameObject> nesneler = new List<GameObject>();
-    public readonly List<Material> malzemeler = new List<Material>();
+    private readonly List<GameObject> nesneler = new List<GameObject>();
+    private readonly List<Material> malzemeler = new List<Material>();
     public readonly DilDestegi dil;
     public readonly RenkManager renk;
     public readonly UIYonetim ui;

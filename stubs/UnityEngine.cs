@@ -70,8 +70,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Calls the method of that name, private or public, on each MonoBehaviour of an active object.
-        /// The engine sends its messages (Awake, Start, Update) this way; the network service hands its
-        /// callbacks their arguments through it too.
+        /// The engine sends its messages (Awake, Start, Update) this way; a callback that takes
+        /// arguments, such as OnPhotonSerializeView, gets them through it too.
         /// </summary>
         public void SendMessage(string methodName, params object[] args)
         {
