@@ -71,6 +71,7 @@ public class RenkManager : Photon.MonoBehaviour {
                 break;
 
             case 3:                                         // gri sonrenk
+                PlayerPrefs.SetInt("sonRenkMulti", 3);
                 arabaMaterial[0].color = Color.gray;
                 arabaMaterial[1].color = Color.gray;
                 if (PhotonNetwork.connected && photonView.isMine)
