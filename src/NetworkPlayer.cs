@@ -23,7 +23,7 @@ public class NetworkPlayer : Photon.MonoBehaviour {
         {
             // Requires an active object named Connecting. Otherwise Find returns null and this
             // line throws.
-            GameObject.Find("Connecting").gameObject.SetActive(false);
+            GameObject.Find("Connecting").SetActive(false);
            
         }
 

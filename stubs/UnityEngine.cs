@@ -42,7 +42,6 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; }
         public Transform transform { get; private set; }
-        public GameObject gameObject { get { return this; } }
 
         public void SetActive(bool value)
         {
